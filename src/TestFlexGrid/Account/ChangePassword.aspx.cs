@@ -1,0 +1,13 @@
+using System;
+
+namespace TestFlexGrid.Account
+{
+	public class ChangePassword : System.Web.UI.Page
+	{
+		protected System.Web.UI.WebControls.ChangePassword ChangeUserPassword;
+
+		protected void Page_Load(object sender, EventArgs e)
+		{
+		}
+	}
+}
