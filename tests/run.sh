@@ -18,6 +18,8 @@ for home in / /Default.aspx; do
 	get $home; ok "home at $home" $'\n200' '<h2>Welcome to TestFlexGrid!' "${master[@]}" 'Login.aspx">Log In</a>'
 done
 get /About.aspx; ok about $'\n200' '<h2>About' "${master[@]}"
+get /handlers/Handler.ashx -d 'page=2&rp=3'
+ok handler '{"page":2,"total":100,"rows":[{"id":"4","cell":["4","bb4","cc4"]},{"id":"5","cell":["5","bb5","cc5"]},{"id":"6","cell":["6","bb6","cc6"]}]}'$'\n200'
 
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]

@@ -1,0 +1,1 @@
+<%@ WebHandler Class="LanriNor.SoldaRex.Web.Handler.TestFlexGrid" %>
