@@ -1,0 +1,6 @@
+<%@ Page MasterPageFile="~/SiteMaster.Master" Inherits="TestFlexGrid.Account.Register" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+<asp:CreateUserWizard ID="RegisterUser" runat="server" OnCreatedUser="RegisterUser_CreatedUser">
+<WizardSteps><asp:CreateUserWizardStep ID="RegisterUserWizardStep" runat="server" /></WizardSteps>
+</asp:CreateUserWizard>
+</asp:Content>
