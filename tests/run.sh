@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the site as `make run` does, checks it with curl, then ends it.
+# Starts the site, checks it with curl, then ends it.
 cd "$(dirname "$0")/.."
 setsid make run >/dev/null 2>&1 &
 trap "kill -- -$!" EXIT
@@ -36,6 +36,7 @@ register() { get "/Account/Register.aspx$2"; post "/Account/Register.aspx$2" Use
 register ann '?ReturnUrl=/About.aspx'; ok 'register with ReturnUrl' "$moved/About.aspx"
 get /About.aspx; ok 'register signs in' 'Welcome <span>ann</span>!'
 register bob; ok register "$moved/"
+register cy '?ReturnUrl=http://example.org/'; ok 'outside ReturnUrl' "$moved/"
 logout() { get /; post / __EVENTTARGET=$(grep -o "doPostBack(&#39;[^&]*" <<<"$out" | cut -d';' -f2); get /; }
 logout; ok 'log out' 'Log In</a>'
 get $change; ok 'change password: anonymous' "$moved/Account/Login.aspx?ReturnUrl=%2fAccount%2fChangePassword.aspx"

@@ -17,7 +17,7 @@ namespace TestFlexGrid.Account
 		{
 			FormsAuthentication.SetAuthCookie(this.RegisterUser.UserName, false);
 			string text = this.RegisterUser.ContinueDestinationPageUrl;
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(text) || !Uri.IsWellFormedUriString(text, UriKind.Relative))
 			{
 				text = "~/";
 			}
