@@ -16,12 +16,12 @@ namespace TestFlexGrid.Account
 		protected void RegisterUser_CreatedUser(object sender, EventArgs e)
 		{
 			FormsAuthentication.SetAuthCookie(this.RegisterUser.UserName, false);
-			string text = this.RegisterUser.ContinueDestinationPageUrl;
-			if (string.IsNullOrEmpty(text) || !Uri.IsWellFormedUriString(text, UriKind.Relative))
+			string continueUrl = this.RegisterUser.ContinueDestinationPageUrl;
+			if (string.IsNullOrEmpty(continueUrl) || !Uri.IsWellFormedUriString(continueUrl, UriKind.Relative))
 			{
-				text = "~/";
+				continueUrl = "~/";
 			}
-			base.Response.Redirect(text);
+			base.Response.Redirect(continueUrl);
 		}
 	}
 }
